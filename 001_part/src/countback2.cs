@@ -1,0 +1,75 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Random = UnityEngine.Random;
+
+/// <summary>
+/// Same as countback, but counts from 20 to 1 over 20 seconds, one step per second. It never shows
+/// 0.
+/// </summary>
+[System.Serializable]
+public class countback2 : UnityEngine.MonoBehaviour
+{
+	public Text text1;
+
+	public countback2 () {}
+
+	/// <summary>
+	/// The countdown restarts from 20 on every enable.
+	/// </summary>
+	public virtual void OnEnable ()
+	{
+		StartCoroutine (startcountback ());
+	}
+
+	public  virtual IEnumerator startcountback()
+	{
+		text1.text = "20";
+		yield return new WaitForSeconds (1);
+		text1.text = "19";
+		yield return new WaitForSeconds (1);
+		text1.text = "18";
+		yield return new WaitForSeconds (1);
+		text1.text = "17";
+		yield return new WaitForSeconds (1);
+		text1.text = "16";
+		yield return new WaitForSeconds (1);
+		text1.text = "15";
+		yield return new WaitForSeconds (1);
+		text1.text = "14";
+		yield return new WaitForSeconds (1);
+		text1.text = "13";
+		yield return new WaitForSeconds (1);
+		text1.text = "12";
+		yield return new WaitForSeconds (1);
+		text1.text = "11";
+		yield return new WaitForSeconds (1);
+		text1.text = "10";
+		yield return new WaitForSeconds (1);
+		text1.text = "9";
+		yield return new WaitForSeconds (1);
+		text1.text = "8";
+		yield return new WaitForSeconds (1);
+		text1.text = "7";
+		yield return new WaitForSeconds (1);
+		text1.text = "6";
+		yield return new WaitForSeconds (1);
+		text1.text = "5";
+		yield return new WaitForSeconds (1);
+		text1.text = "4";
+		yield return new WaitForSeconds (1);
+		text1.text = "3";
+		yield return new WaitForSeconds (1);
+		text1.text = "2";
+		yield return new WaitForSeconds (1);
+		text1.text = "1";
+		yield return new WaitForSeconds (1);
+	}
+
+	public  virtual void Main ()
+	{
+	}
+}

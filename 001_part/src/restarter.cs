@@ -1,0 +1,41 @@
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Random = UnityEngine.Random;
+
+/// <summary>
+/// Cycling GameObject2 off and then on replays its OnEnable logic, for example to restart
+/// coroutines.
+/// </summary>
+[System.Serializable]
+public class restarter : UnityEngine.MonoBehaviour
+{
+	public GameObject GameObject2;
+
+	public restarter () {}
+
+	public virtual void Start ()
+	{
+		restart ();
+	}
+
+	/// <summary>
+	/// The lowercase name means Unity never calls this automatically. It only runs if something
+	/// invokes it explicitly.
+	/// </summary>
+	public virtual void onEnable ()
+	{
+		restart ();
+	}
+
+	public virtual void  restart ()
+	{
+		GameObject2.SetActive (false);
+		GameObject2.SetActive (true);
+	}
+
+	public  virtual void Main ()
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.UI;
+using ChartboostSDK;
+public class takeads3 : MonoBehaviour
+{
+    private void Start()
+    {
+        // Preloads the rewarded video once, when the object first starts.
+        Chartboost.cacheRewardedVideo(CBLocation.HomeScreen);
+
+    }
+}
