@@ -238,8 +238,8 @@ public class PartnerController : MonoBehaviour
 			PlayerPrefs.SetFloat("GanPorSegPartner", GanPorSegPartner);
 			UnityEngine.Object.Destroy(Comprar10);
 		}
-		// Partner n (2 to 9) unlocks at level 2n-1, for example partner 4 at level 7. Partner 10
-		// unlocks at level 20.
+		// Partner n (2 to 10) unlocks at level 2n-1, for example partner 4 at level 7 and partner 10
+		// at level 19.
 		if (Lvl < 3)
 		{
 			Bloq2.SetActive(true);
@@ -312,11 +312,11 @@ public class PartnerController : MonoBehaviour
 			Comprar9.SetActive(true);
 			UnityEngine.Object.Destroy(Bloq9);
 		}
-		if (Lvl < 20)
+		if (Lvl < 19)
 		{
 			Bloq10.SetActive(true);
 		}
-		if (Lvl >= 20 && HasPrt10 == 0)
+		if (Lvl >= 19 && HasPrt10 == 0)
 		{
 			Comprar10.SetActive(true);
 			UnityEngine.Object.Destroy(Bloq10);

@@ -15,5 +15,6 @@ public class QuitarDineroRuleta : MonoBehaviour
     public virtual void quitar300()
     {
        PlayerPrefs.SetFloat("Dinero", PlayerPrefs.GetFloat("Dinero") - 300);
+       CasinoController.Dinero = PlayerPrefs.GetFloat("Dinero");
         }
 }

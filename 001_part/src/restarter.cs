@@ -21,10 +21,9 @@ public class restarter : UnityEngine.MonoBehaviour
 	}
 
 	/// <summary>
-	/// The lowercase name means Unity never calls this automatically. It only runs if something
-	/// invokes it explicitly.
+	/// Runs on every enable, so each enable of this object restarts GameObject2.
 	/// </summary>
-	public virtual void onEnable ()
+	public virtual void OnEnable ()
 	{
 		restart ();
 	}

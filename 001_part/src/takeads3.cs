@@ -8,15 +8,11 @@ using Random = UnityEngine.Random;
 /// Keeps the ads object hidden every frame, overriding anything that tries to enable it.
 /// </summary>
 [System.Serializable]
-public class takeads3 : UnityEngine.MonoBehaviour
+public partial class takeads3 : UnityEngine.MonoBehaviour
 {
 	public GameObject ads;
 
 	public takeads3 () {}
-
-	public virtual void Start ()
-	{
-	}
 
 	public virtual void Update ()
 	{

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using ChartboostSDK;
-public class takeads3 : MonoBehaviour
+public partial class takeads3 : MonoBehaviour
 {
     private void Start()
     {
