@@ -32,15 +32,24 @@ namespace UnityEngine
         internal static long frameCount;
         internal static readonly List<GameObject> objects = new List<GameObject>();
 
+        static double realTime;
+        static double runUntil;
+
+        /// <summary>
+        /// Runs frames for that many seconds of real time, counted on from where the last run ended, so
+        /// that short runs add up to whole frames.
+        /// </summary>
         public static void Run(float seconds)
         {
-            long frames = (long)Math.Round(seconds / FrameStep);
-            for (long i = 0; i < frames; i++) Frame();
+            if (realTime > runUntil + FrameStep / 2) runUntil = realTime;
+            runUntil += seconds;
+            while (realTime + FrameStep / 2 < runUntil) Frame();
         }
 
         public static void Frame()
         {
             frameCount++;
+            realTime += FrameStep;
             time += FrameStep * Time.timeScale;
             MonoBehaviour[] behaviours = objects.ToArray().SelectMany(o => o.Behaviours()).ToArray();
             foreach (MonoBehaviour b in behaviours)
@@ -79,6 +88,8 @@ namespace UnityEngine
         {
             Clear();
             time = 0;
+            realTime = 0;
+            runUntil = 0;
             frameCount = 0;
             Time.timeScale = 1f;
             PlayerPrefs.DeleteAll();
