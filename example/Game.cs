@@ -58,6 +58,20 @@ public class Game
         string[] words = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0) return true;
         string argument = words.Length > 1 ? words[1] : null;
+        try
+        {
+            if (!Run(words, argument)) return false;
+        }
+        catch (Exception e) when (e is FormatException || e is ArgumentNullException || e is InvalidCastException || e is OverflowException)
+        {
+            output.WriteLine("can't read: " + line);
+        }
+        ShowWhatHappened();
+        return true;
+    }
+
+    bool Run(string[] words, string argument)
+    {
         switch (words[0])
         {
             case "wait":
@@ -92,7 +106,7 @@ public class Game
                 foreach (KeyValuePair<string, string[]> pref in PlayerPrefs.All()) output.WriteLine(pref.Key + " = " + pref.Value[1]);
                 break;
             case "scene":
-                LoadScene(argument);
+                LoadScene(argument ?? "");
                 break;
             case "quit":
                 PlayerPrefs.Save();
@@ -101,6 +115,11 @@ public class Game
                 output.WriteLine("unknown command " + words[0] + " (wait, click, key, pointer, set, add, show, prefs, scene, quit)");
                 break;
         }
+        return true;
+    }
+
+    void ShowWhatHappened()
+    {
         string level = Application.RequestedLevel;
         if (level != null)
         {
@@ -114,7 +133,6 @@ public class Game
             output.WriteLine("notification: " + sent[0] + " - " + sent[1]);
         }
         for (; adsShown < ChartboostSDK.Chartboost.Shown.Count; adsShown++) output.WriteLine("ad: " + ChartboostSDK.Chartboost.Shown[adsShown]);
-        return true;
     }
 
     /// <summary>
@@ -168,18 +186,11 @@ public class Game
             return;
         }
         object current = field.GetValue(script);
-        try
-        {
-            if (current is Text text) text.text = value;
-            else if (current is Toggle toggle) toggle.isOn = bool.Parse(value);
-            else if (current is GameObject gameObject) gameObject.SetActive(value == "on" || bool.Parse(value == "off" ? "false" : value));
-            else if (current is Scrollbar scrollbar) scrollbar.value = float.Parse(value, CultureInfo.InvariantCulture);
-            else field.SetValue(script, Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture));
-        }
-        catch (Exception e) when (e is FormatException || e is InvalidCastException)
-        {
-            output.WriteLine("can't set " + target + " to " + value);
-        }
+        if (current is Text text) text.text = value;
+        else if (current is Toggle toggle) toggle.isOn = bool.Parse(value);
+        else if (current is GameObject gameObject) gameObject.SetActive(value == "on" || bool.Parse(value == "off" ? "false" : value));
+        else if (current is Scrollbar scrollbar) scrollbar.value = float.Parse(value, CultureInfo.InvariantCulture);
+        else field.SetValue(script, Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture));
     }
 
     /// <summary>
