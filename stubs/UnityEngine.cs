@@ -291,9 +291,14 @@ namespace UnityEngine
             coroutines.Clear();
         }
 
+        MethodInfo Method(string name)
+        {
+            return GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+        }
+
         internal object Call(string method)
         {
-            MethodInfo m = GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            MethodInfo m = Method(method);
             if (m == null) return null;
             try
             {
@@ -312,7 +317,7 @@ namespace UnityEngine
             {
                 if (gameObject.destroyed || Engine.time + 1e-6 < r.next) continue;
                 r.next += r.rate;
-                if (GetType().GetMethod(r.method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) == null)
+                if (Method(r.method) == null)
                     Debug.LogError("Trying to Invoke method: " + GetType().Name + "." + r.method + " couldn't be called.");
                 else
                     Call(r.method);
