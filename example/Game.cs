@@ -120,12 +120,7 @@ public class Game
 
     void ShowWhatHappened()
     {
-        string level = Application.RequestedLevel;
-        if (level != null)
-        {
-            Application.RequestedLevel = null;
-            LoadScene(level);
-        }
+        Engine.LoadRequestedLevel();
         for (; urlsShown < Application.OpenedUrls.Count; urlsShown++) output.WriteLine("opened " + Application.OpenedUrls[urlsShown]);
         for (; notificationsShown < com.garlefen.androidnativeplugin.AndroidNativePlugin.Sent.Count; notificationsShown++)
         {
@@ -145,19 +140,26 @@ public class Game
         return script;
     }
 
-    void Click(string target)
+    /// <summary>
+    /// The script named by "Script.member", or null with a message.
+    /// </summary>
+    MonoBehaviour Target(string target, string usage, out string member)
     {
         string[] parts = (target ?? "").Split('.');
-        MonoBehaviour script = parts.Length == 2 ? Script(parts[0]) : null;
-        if (script == null)
-        {
-            if (parts.Length != 2) output.WriteLine("click Script.method");
-            return;
-        }
-        MethodInfo method = script.GetType().GetMethod(parts[1], BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static, null, Type.EmptyTypes, null);
+        member = parts.Length == 2 ? parts[1] : null;
+        if (member != null) return Script(parts[0]);
+        output.WriteLine(usage);
+        return null;
+    }
+
+    void Click(string target)
+    {
+        MonoBehaviour script = Target(target, "click Script.method", out string name);
+        if (script == null) return;
+        MethodInfo method = script.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static, null, Type.EmptyTypes, null);
         if (method == null)
         {
-            output.WriteLine(parts[0] + " has no button " + parts[1]);
+            output.WriteLine(script.GetType().Name + " has no button " + name);
             return;
         }
         try
@@ -172,17 +174,12 @@ public class Game
 
     void Set(string target, string value)
     {
-        string[] parts = (target ?? "").Split('.');
-        MonoBehaviour script = parts.Length == 2 ? Script(parts[0]) : null;
-        if (script == null)
-        {
-            if (parts.Length != 2) output.WriteLine("set Script.field value");
-            return;
-        }
-        FieldInfo field = script.GetType().GetField(parts[1], BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+        MonoBehaviour script = Target(target, "set Script.field value", out string name);
+        if (script == null) return;
+        FieldInfo field = script.GetType().GetField(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
         if (field == null)
         {
-            output.WriteLine(parts[0] + " has no field " + parts[1]);
+            output.WriteLine(script.GetType().Name + " has no field " + name);
             return;
         }
         object current = field.GetValue(script);

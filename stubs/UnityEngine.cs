@@ -65,12 +65,19 @@ namespace UnityEngine
             foreach (MonoBehaviour b in behaviours) b.RunInvokes();
             foreach (MonoBehaviour b in behaviours) b.RunCoroutines();
             Input.EndFrame();
+            LoadRequestedLevel();
+        }
+
+        /// <summary>
+        /// Hands the scene a script asked for to LevelLoader; the host also calls this after pressing a
+        /// button outside a frame.
+        /// </summary>
+        public static void LoadRequestedLevel()
+        {
             string level = Application.RequestedLevel;
-            if (level != null && LevelLoader != null)
-            {
-                Application.RequestedLevel = null;
-                LevelLoader(level);
-            }
+            if (level == null || LevelLoader == null) return;
+            Application.RequestedLevel = null;
+            LevelLoader(level);
         }
 
         /// <summary>
