@@ -95,9 +95,7 @@ public class Game
                 Set(argument, words.Length > 2 ? words[2] : "");
                 break;
             case "add":
-                Type type = typeof(ContadorBug).Assembly.GetTypes().FirstOrDefault(t => t.Name == argument && typeof(MonoBehaviour).IsAssignableFrom(t));
-                if (type == null) output.WriteLine("no script " + argument);
-                else SceneManager.Add(type);
+                Add(argument, words.Length > 2 ? words[2] : "");
                 break;
             case "show":
                 Show(argument);
@@ -172,10 +170,29 @@ public class Game
         }
     }
 
+    /// <summary>
+    /// Puts a script into the scene with its "field=value" pairs set before its object is switched on, as a
+    /// scene file sets them.
+    /// </summary>
+    void Add(string name, string values)
+    {
+        Type type = typeof(ContadorBug).Assembly.GetTypes().FirstOrDefault(t => t.Name == name && typeof(MonoBehaviour).IsAssignableFrom(t));
+        if (type == null) output.WriteLine("no script " + name);
+        else SceneManager.Add(type, script =>
+        {
+            foreach (string[] pair in values.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(v => v.Split('=', 2)))
+                Set(script, pair[0], pair.Length > 1 ? pair[1] : "");
+        });
+    }
+
     void Set(string target, string value)
     {
         MonoBehaviour script = Target(target, "set Script.field value", out string name);
-        if (script == null) return;
+        if (script != null) Set(script, name, value);
+    }
+
+    void Set(MonoBehaviour script, string name, string value)
+    {
         FieldInfo field = script.GetType().GetField(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
         if (field == null)
         {
@@ -185,9 +202,27 @@ public class Game
         object current = field.GetValue(script);
         if (current is Text text) text.text = value;
         else if (current is Toggle toggle) toggle.isOn = bool.Parse(value);
+        else if (current is GameObject && value != "on" && value != "off" && !bool.TryParse(value, out _))
+        {
+            GameObject other = SceneObject(value);
+            if (other != null) field.SetValue(script, other);
+        }
         else if (current is GameObject gameObject) gameObject.SetActive(value == "on" || bool.Parse(value == "off" ? "false" : value));
         else if (current is Scrollbar scrollbar) scrollbar.value = float.Parse(value, CultureInfo.InvariantCulture);
         else field.SetValue(script, Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture));
+    }
+
+    /// <summary>
+    /// The object that "Script.field" holds or that "Script" sits on, or null with a message.
+    /// </summary>
+    GameObject SceneObject(string name)
+    {
+        string[] parts = name.Split('.', 2);
+        MonoBehaviour script = Script(parts[0]);
+        if (script == null || parts.Length == 1) return script?.gameObject;
+        if (script.GetType().GetField(parts[1], BindingFlags.Public | BindingFlags.Instance)?.GetValue(script) is GameObject held) return held;
+        output.WriteLine(script.GetType().Name + " holds no object " + parts[1]);
+        return null;
     }
 
     /// <summary>

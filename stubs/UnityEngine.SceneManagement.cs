@@ -39,12 +39,20 @@ namespace UnityEngine.SceneManagement
         }
 
         /// <summary>
-        /// Puts one more script into the current scene, filled as a scene load fills it.
+        /// Puts one more script into the current scene, filled as a scene load fills it; setUp gives it the
+        /// scene file's values before its object is switched on.
         /// </summary>
-        public static MonoBehaviour Add(Type type)
+        public static MonoBehaviour Add(Type type, Action<MonoBehaviour> setUp = null)
         {
             MonoBehaviour script = Create(type);
-            script.gameObject.SetActive(true);
+            try
+            {
+                setUp?.Invoke(script);
+            }
+            finally
+            {
+                script.gameObject.SetActive(true);
+            }
             return script;
         }
 
