@@ -202,12 +202,12 @@ public class Game
         object current = field.GetValue(script);
         if (current is Text text) text.text = value;
         else if (current is Toggle toggle) toggle.isOn = bool.Parse(value);
-        else if (current is GameObject && value != "on" && value != "off" && !bool.TryParse(value, out _))
+        else if (current is GameObject gameObject)
         {
-            GameObject other = SceneObject(value);
-            if (other != null) field.SetValue(script, other);
+            bool on = value == "on";
+            if (on || value == "off" || bool.TryParse(value, out on)) gameObject.SetActive(on);
+            else if (SceneObject(value) is GameObject other) field.SetValue(script, other);
         }
-        else if (current is GameObject gameObject) gameObject.SetActive(value == "on" || bool.Parse(value == "off" ? "false" : value));
         else if (current is Scrollbar scrollbar) scrollbar.value = float.Parse(value, CultureInfo.InvariantCulture);
         else field.SetValue(script, Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture));
     }

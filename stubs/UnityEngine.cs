@@ -232,7 +232,7 @@ namespace UnityEngine
             {
                 if (value == isEnabled) return;
                 isEnabled = value;
-                if (value && gameObject != null && !gameObject.destroyed && gameObject.active && this is MonoBehaviour b) b.Call("OnEnable");
+                if (isActiveAndEnabled && this is MonoBehaviour b) b.Call("OnEnable");
             }
         }
 
