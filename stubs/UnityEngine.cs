@@ -292,7 +292,7 @@ namespace UnityEngine
             Debug.Log(message);
         }
 
-        internal void StopAllCoroutines()
+        public void StopAllCoroutines()
         {
             foreach (Coroutine c in coroutines) c.stopped = true;
             coroutines.Clear();

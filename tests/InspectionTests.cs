@@ -15,7 +15,6 @@ public class InspectionTests : Play
     {
         PlayerPrefs.SetInt("Subs", 6000);
         PlayerPrefs.SetFloat("Dinero", 6000f);
-        PlayerPrefs.SetFloat("Dinero2", 6000f);
         PlayerPrefs.SetInt("nivelSegInf", 3);
         PlayerPrefs.SetInt("nivelPublicidad", 0);
         Type controller = Game.Scenes[scene][0];
@@ -50,6 +49,10 @@ public class InspectionTests : Play
         }
         Assert.Equal(PlayerPrefs.GetInt("Subs"), (int)controller.GetField("Subs").GetValue(null));
         Assert.Equal(PlayerPrefs.GetFloat("Dinero"), (float)controller.GetField("Dinero").GetValue(null));
+
+        PlayerPrefs.SetInt("timeOutPolice", 52);
+        Do("wait 52");
+        Assert.Equal(2, PlayerPrefs.GetInt("NumInspec"));
     }
 
     [Fact]

@@ -53,6 +53,11 @@ public class ScreensTests : Play
         Assert.Equal(10, PlayerPrefs.GetInt("nivelPublicidad"));
         Do("wait 4.1");
         Assert.False(invest.maxlvl.active);
+
+        PlayerPrefs.SetFloat("Dinero", 75f);
+        PlayerPrefs.SetInt("nivelPublicidad", 1);
+        Do("scene PraInvertir", "click InvertirController.Upgradepack1", "key Escape");
+        Assert.Equal(0f, PlayerPrefs.GetFloat("Dinero"));
     }
 
     [Fact]
@@ -150,16 +155,18 @@ public class ScreensTests : Play
         Do("wait 0.1");
         Assert.Equal(Color.green, medals.med1.color);
         Assert.False(medals.bloq1.active);
+        Do("wait 1");
+        Assert.Equal(10f, PlayerPrefs.GetFloat("Dinero"));
     }
 
     [Fact]
     public void Job10_the_clicker_fills_the_bar_and_a_full_bar_starts_the_bought_frenzy()
     {
         PlayerPrefs.SetInt("Subs", 600);
-        PlayerPrefs.SetFloat("Dinero2", 1000f);
+        PlayerPrefs.SetFloat("Dinero", 1000f);
         PlayerPrefs.SetInt("multipID", 3);
         PlayerPrefs.SetInt("nivelFrenesi", 1);
-        Do("scene Casino");
+        Do("scene Home", "scene Casino");
         CasinoController casino = Get<CasinoController>();
         Assert.True(casino.Sub4Sub.active && casino.RuletaBloq.active);
         Assert.False(casino.Sub4SubBloq.active || casino.Ruleta.active);
@@ -197,6 +204,8 @@ public class ScreensTests : Play
         Assert.False(casino.Ruleta1.active || casino.Ruleta3.active);
         Do("click CasinoController.Alajaba");
         Assert.True(casino.Casino.destroyed && casino.Policia.destroyed);
+        Do("click CasinoController.reload");
+        Assert.Equal("Dinero: 700.00 $", Get<CasinoController>().TextDinero.text);
     }
 
     [Fact]

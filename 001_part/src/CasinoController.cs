@@ -56,8 +56,6 @@ public class CasinoController : MonoBehaviour {
 	
 	void Start(){
 
-		PlayerPrefs.SetFloat ("Dinero", 2.0f);
-
 		// Only multipID 3 or 4 switches the badges; any other value leaves both as set in the
 		// scene.
 		if (PlayerPrefs.GetInt ("multipID") == 3) {
@@ -78,7 +76,7 @@ public class CasinoController : MonoBehaviour {
 		//Cargar datos - cargamos la informacion guardada desde el PlayerPrefs, metodo anterior a las clases  
 		Subs=PlayerPrefs.GetInt("Subs");
 		Subs++;
-		Dinero=PlayerPrefs.GetFloat("Dinero2");
+		Dinero=PlayerPrefs.GetFloat("Dinero");
 		PlayerPrefs.SetFloat("Dinero", Dinero);
 		float CargaDinero=PlayerPrefs.GetFloat("Dinero");
 		
@@ -650,7 +648,7 @@ public class CasinoController : MonoBehaviour {
 	}
 	
 	public static void AddDinero(){
-		print ("desde contador Bug, hay que sumar "+PlayerPrefs.GetInt("DineroACambiar")+" Dolares");
+		print ("desde contador Bug, hay que sumar "+PlayerPrefs.GetFloat("DineroACambiar")+" Dolares");
 		
 		Dinero+=PlayerPrefs.GetFloat("DineroACambiar");
 		
@@ -669,7 +667,7 @@ public class CasinoController : MonoBehaviour {
 	}
 	
 	public static void QuitDinero(){
-		print ("desde contador Bug, hay que restar "+PlayerPrefs.GetInt("DineroACambiar")+" Dolares");
+		print ("desde contador Bug, hay que restar "+PlayerPrefs.GetFloat("DineroACambiar")+" Dolares");
 		
 		Dinero-=PlayerPrefs.GetFloat("DineroACambiar");
 		

@@ -338,7 +338,7 @@ public class ContadorBug : MonoBehaviour {
 
 	public static void AddDinero (){
 		
-		print ("desde contador Bug, hay que sumar " + PlayerPrefs.GetInt ("DineroACambiar") + " Dolares");
+		print ("desde contador Bug, hay que sumar " + PlayerPrefs.GetFloat ("DineroACambiar") + " Dolares");
 
 		Dinero = Dinero + PlayerPrefs.GetFloat ("DineroACambiar");
 
@@ -358,7 +358,7 @@ public class ContadorBug : MonoBehaviour {
 
 	public static void QuitDinero (){
 		
-		print ("desde contador Bug, hay que restar " + PlayerPrefs.GetInt ("DineroACambiar") + " Dolares");
+		print ("desde contador Bug, hay que restar " + PlayerPrefs.GetFloat ("DineroACambiar") + " Dolares");
 
 		Dinero = Dinero - PlayerPrefs.GetFloat ("DineroACambiar");
 
@@ -574,8 +574,9 @@ public class ContadorBug : MonoBehaviour {
 
 	public static void SumarSubirVideo () {
 
-		// Not written to PlayerPrefs here; the next SumarDinero tick saves it.
 		Dinero = Dinero + PlayerPrefs.GetFloat ("aSumarVideo");
+
+		PlayerPrefs.SetFloat ("Dinero", Dinero);
 
 	}
 

@@ -288,6 +288,7 @@ public class InvertirController : MonoBehaviour {
         // it.
         if (Input.GetKey(KeyCode.Escape)) {
             loading.SetActive(true);
+            PlayerPrefs.SetFloat("Dinero", Dinero);
             Application.LoadLevel("Home");
         }
 
@@ -651,6 +652,7 @@ public class InvertirController : MonoBehaviour {
     /// </summary>
     public virtual void toMainMenu() {
         loading.SetActive(true);
+        PlayerPrefs.SetFloat("Dinero", Dinero);
         Application.LoadLevel("Home");
     }
 
@@ -666,8 +668,8 @@ public class InvertirController : MonoBehaviour {
 
     /// <summary>
     /// Money per tick is GanPorSegPartner times GanPorSeg. For example, 12 subscribers per second
-    /// at a rate of 0.5 raise Dinero by 6.00 each second. This tick is also what writes the
-    /// "Dinero" key, so deductions made by the Upgradepack handlers reach PlayerPrefs here.
+    /// at a rate of 0.5 raise Dinero by 6.00 each second. This tick, and leaving for Home,
+    /// write the "Dinero" key, so deductions made by the Upgradepack handlers reach PlayerPrefs.
     /// </summary>
     public virtual void SumarDinero() {
         Dinero = Dinero + (GanPorSegPartner * GanPorSeg);
@@ -2470,7 +2472,7 @@ public class InvertirController : MonoBehaviour {
     /// fractional amount such as 2.5 is kept.
     /// </summary>
     public static void AddDinero() {
-        print("desde contador Bug, hay que sumar " + PlayerPrefs.GetInt("DineroACambiar") + " Dolares");
+        print("desde contador Bug, hay que sumar " + PlayerPrefs.GetFloat("DineroACambiar") + " Dolares");
         Dinero += PlayerPrefs.GetFloat("DineroACambiar");
         PlayerPrefs.SetFloat("Dinero", Dinero);
     }
@@ -2490,7 +2492,7 @@ public class InvertirController : MonoBehaviour {
     /// income lifts it back to each step's price.
     /// </summary>
     public static void QuitDinero() {
-        print("desde contador Bug, hay que restar " + PlayerPrefs.GetInt("DineroACambiar") + " Dolares");
+        print("desde contador Bug, hay que restar " + PlayerPrefs.GetFloat("DineroACambiar") + " Dolares");
         Dinero -= PlayerPrefs.GetFloat("DineroACambiar");
         PlayerPrefs.SetFloat("Dinero", Dinero);
     }

@@ -119,8 +119,8 @@ public class LogrosController : MonoBehaviour
 			PlayerPrefs.SetInt("PezGordo", 1);
 		}
 		// Only the medal-11 check below sees this product. For example, GanPorSeg 20 and a stored
-		// rate of 0.5 give 10, which unlocks it. The stored rate is read back further down, so
-		// SumarDinero adds the stored rate, not this product.
+		// rate of 0.5 give 10, which unlocks it. The stored rate is read back further down, and
+		// SumarDinero multiplies it by GanPorSeg itself.
 		GanPorSegPartner = GanPorSeg * PlayerPrefs.GetFloat("GanPorSegPartner");
 		// Each medal check only unlocks; a false condition never relocks a medal shown earlier in
 		// this scene.
@@ -503,12 +503,12 @@ public class LogrosController : MonoBehaviour
 	
 	/// <summary>
 	/// Uses the GanPorSegPartner value left at the end of the last Update, which is the stored
-	/// rate.
+	/// rate, times GanPorSeg as on the other screens.
 	/// </summary>
 	public virtual void SumarDinero()
 	{
 		print("SUMANDO DINERO");
-		Dinero = Dinero + GanPorSegPartner;
+		Dinero = Dinero + (GanPorSegPartner * GanPorSeg);
 		PlayerPrefs.SetFloat("Dinero", Dinero);
 	}
 	

@@ -21,11 +21,9 @@ public class Lvl : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		// Both headings use cn before it is refreshed below, so they show the level read on the
-		// previous frame.
+		cn = PlayerPrefs.GetInt("Lvl");
 		TextDescrip.text = (("Felicidades! Has subido a nivel " + cn) + ", en el que acabas de desbloquear lo siguiente:");
 		TextLvlUnlocked.text = "NIVEL " + cn;
-		cn = PlayerPrefs.GetInt("Lvl");
 		// While the level is 1, Controller and Panel are activated again on every frame.
 		if (cn == 1)
 		{

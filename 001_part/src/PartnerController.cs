@@ -885,8 +885,8 @@ public class PartnerController : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The rate saved here is multiplied by GanPorSeg. While PartnerSelected is 1, Update writes
-	/// 0.1 again on the next frame.
+	/// SumarDinero multiplies the rate saved here by GanPorSeg. While PartnerSelected is 1, Update
+	/// writes the same 0.1 on every frame.
 	/// </summary>
 	public virtual void setpartner1()
 	{
@@ -894,7 +894,7 @@ public class PartnerController : MonoBehaviour
 		{
 			PartnerSelected = 1;
 			PlayerPrefs.SetInt("PartnerSelected", PartnerSelected);
-			GanPorSegPartner = 0.1f * (float) GanPorSeg;
+			GanPorSegPartner = 0.1f;
 			PlayerPrefs.SetFloat("GanPorSegPartner", GanPorSegPartner);
 		}
 		HasPrt1 = 0;

@@ -37,8 +37,9 @@ public class PlayGif : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // Start also runs after the first OnEnable, so on first activation two coroutines drive
-        // the frames at once.
+        // Start also runs after the first OnEnable, and the loop calls it again to repeat; the
+        // running loop is stopped first so one coroutine drives the frames.
+        StopAllCoroutines();
         StartCoroutine(nextImg());
     }
 

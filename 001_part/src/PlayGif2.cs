@@ -17,6 +17,8 @@ public class PlayGif2 : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+		// Stops the loop OnEnable started, or the one calling this to repeat, so one runs at a time.
+		StopAllCoroutines();
 		StartCoroutine(nextImg());
 	}
 

@@ -25,6 +25,8 @@ public class PlayGif3 : MonoBehaviour
     // Use this for initialization
     void Start()
     {
+        // As in PlayGif, one loop runs at a time.
+        StopAllCoroutines();
         StartCoroutine(nextImg());
     }
 

@@ -46,10 +46,6 @@ public class PulisiaCC : MonoBehaviour
         // A value of zero or below would never reach 2 or 1 again, so it is reset to 500.
         if (timeOutPolice <= 0)
             PlayerPrefs.SetInt("timeOutPolice", 500);
-        // Sending 50 back to 500 means the countdown only runs out when it starts below 50, as
-        // TestPolice sets it to 3.
-        if (timeOutPolice == 50)
-            PlayerPrefs.SetInt("timeOutPolice", 500);
         Dinero = PlayerPrefs.GetFloat("Dinero");
         Subs = PlayerPrefs.GetInt("Subs");
         // The outcome is chosen one tick before the event, so PoliciaBuena is set by the time
@@ -247,8 +243,7 @@ public class PulisiaCC : MonoBehaviour
     }
 
     /// <summary>
-    /// Sets the countdown to 3 so the event fires about two seconds later; values from 2 down to 49
-    /// also skip the reset at 50.
+    /// Sets the countdown to 3 so the event fires about two seconds later.
     /// </summary>
     public void TestPolice()
     {

@@ -283,7 +283,7 @@ public class VideoUploader : MonoBehaviour
 				// Epic uses pure int math: 875..1499 times Lvl times 2. At Lvl 10 that is up to
 				// 29980.
 				dineroASumar = UnityEngine.Random.Range(875, 1500) * Lvl * 2;
-				ticketsASumar = UnityEngine.Random.Range(7, 12);
+				ticketsASumar = UnityEngine.Random.Range(7, 13);
 				numcardsASumar = UnityEngine.Random.Range(6, 11);
 				cuantascards1 = numcardsASumar;
 				// Epic cards are types 8..15.
@@ -376,13 +376,16 @@ public class VideoUploader : MonoBehaviour
 	public virtual IEnumerator appear()
 	{
 		// Each step adds 0.01 alpha every 0.1 s through b(), a full fade in about 10 s. The chain
-		// never stops by itself; it ends only when the component is disabled or destroyed.
+		// ends once the image is opaque.
 		float alpha = image.color.a + 0.01f;
 		Color color = image.color;
 		color.a = alpha;
 		image.color = color;
 		yield return new WaitForSeconds(0.1f);
-		b();
+		if (alpha < 1f)
+		{
+			b();
+		}
 	}
 
 	public virtual void b()

@@ -63,6 +63,8 @@ public class changename : UnityEngine.MonoBehaviour
 	/// </summary>
 	public  virtual void  b()
 	{
+		// Once a rename is confirmed, further presses before Home loads are ignored.
+		if (textcorrect.active == false)
 		StartCoroutine (a ());
 	}
 

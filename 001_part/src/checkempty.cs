@@ -52,14 +52,13 @@ public class checkempty : UnityEngine.MonoBehaviour
 	}
 
 	/// <summary>
-	/// An empty selection only shows a warning and does not stop the step.
+	/// An empty selection shows a warning and the step does not move on.
 	/// </summary>
 	public virtual IEnumerator CheckTags ()
 	{
 		if (tog1.isOn == false & tog2.isOn == false & tog3.isOn == false & tog4.isOn == false & tog5.isOn == false & tog6.isOn == false)
 		StartCoroutine (TagIncorrecto ());
-		// idTuto is set to 1 by any ticked toggle in Update, but it is never reset. Once something
-		// has been ticked, the step advances even if every toggle is cleared later.
+		// idTuto is 1 while any toggle is ticked, as Update sets it every frame.
 		if (idTuto == 1) {
 			PlayerPrefs.SetString ("Nombre", textoNombre.text);
 			yield return new WaitForSeconds (0.5f);
@@ -78,6 +77,7 @@ public class checkempty : UnityEngine.MonoBehaviour
 	{
 		var a = true;
 		print (textoNombre.text.Length);
+		idTuto = 0;
 		if (tog1.isOn == a) {
 			idTuto = 1;
 			PlayerPrefs.SetString ("Categoria", "GamePlays");
