@@ -216,6 +216,7 @@ public class HomeTests : Play
         Do("wait 0.2");
         Assert.Equal(88 + uploader.ticketsASumar, PlayerPrefs.GetInt("tickets"));
         Assert.Equal(money + uploader.dineroASumar, ContadorBug.Dinero, 2);
+        Assert.Equal(money + uploader.dineroASumar, PlayerPrefs.GetFloat("Dinero"), 2);
         Do("key Escape");
         Assert.False(uploader.panelshop.active);
 
