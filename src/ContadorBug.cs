@@ -71,7 +71,7 @@ public class ContadorBug : MonoBehaviour {
 		GanPorSeg = PlayerPrefs.GetInt ("GanPorSeg");
 		GanPorSegPartner = PlayerPrefs.GetFloat ("GanPorSegPartner");
 
-		// Both ticks run on scaled time, so they slow while Aa holds timeScale at 0.7.
+		// Both ticks run on scaled time, so they slow while CerrarPopupFoto holds timeScale at 0.7.
 		InvokeRepeating ("SumarSubs", 1, 1);
 		InvokeRepeating ("SumarDinero", 1, 1);
 
@@ -440,10 +440,10 @@ public class ContadorBug : MonoBehaviour {
 
 	public void bb (){
 
-		StartCoroutine (Aa ());
+		StartCoroutine (CerrarPopupFoto ());
 	}
 
-	public IEnumerator Aa () {
+	public IEnumerator CerrarPopupFoto () {
 		// WaitForSeconds uses scaled time, so at 0.7 the 4 seconds last about 5.7 real seconds.
 		Time.timeScale = 0.7f;
 		yield return new WaitForSeconds (4);

@@ -18,10 +18,10 @@ public class adsshower : UnityEngine.MonoBehaviour
 
 	public virtual void OnEnable ()
 	{
-		StartCoroutine (a ());
+		StartCoroutine (ShowAds ());
 	}
 
-	public  virtual IEnumerator a()
+	public  virtual IEnumerator ShowAds()
 	{
 		interestial.SetActive (true);
 		yield return new WaitForSeconds (3);

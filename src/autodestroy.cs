@@ -23,11 +23,11 @@ public class autodestroy : MonoBehaviour
 		}
 		else
 		{
-			StartCoroutine_Auto(klk());
+			StartCoroutine_Auto(HidePanel());
 		}
 	}
 
-	public virtual IEnumerator klk()
+	public virtual IEnumerator HidePanel()
 	{
 		yield return new WaitForSeconds(6f);
 		Panel.SetActive(false);

@@ -23,10 +23,10 @@ public class changead : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void  OnEnable ()
 	{
-		StartCoroutine (aa ());
+		StartCoroutine (NextAd ());
 	}
 
-	public virtual IEnumerator aa ()
+	public virtual IEnumerator NextAd ()
 	{
 		yield return new WaitForSeconds (6);
 		otherad.SetActive (true);

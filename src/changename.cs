@@ -37,7 +37,7 @@ public class changename : UnityEngine.MonoBehaviour
 	/// The name must be 4 to 14 characters long, inclusive. Tickets are checked only after the
 	/// length passes, so a bad name never costs anything.
 	/// </summary>
-	public  virtual IEnumerator  a()
+	public  virtual IEnumerator  CambiarNombre()
 	{
 		if (textoNombre.text.Length >= 4 & textoNombre.text.Length <= 14)
 		if (PlayerPrefs.GetInt ("tickets") >= 500) {
@@ -65,7 +65,7 @@ public class changename : UnityEngine.MonoBehaviour
 	{
 		// Once a rename is confirmed, further presses before Home loads are ignored.
 		if (textcorrect.active == false)
-		StartCoroutine (a ());
+		StartCoroutine (CambiarNombre ());
 	}
 
 	public  virtual void Main ()

@@ -14,10 +14,10 @@ namespace com.garlefen.androidnativeplugin
             Application.runInBackground = true;
             // Fires once, ten scaled seconds after Start; deactivating or destroying this object
             // first cancels it.
-            StartCoroutine(Example());
+            StartCoroutine(SendNotification());
         }
 
-        IEnumerator Example()
+        IEnumerator SendNotification()
         {
             //wait 10 seconds
             yield return new WaitForSeconds(10);
