@@ -78,7 +78,6 @@ public class CasinoController : MonoBehaviour {
 		Subs++;
 		Dinero=PlayerPrefs.GetFloat("Dinero");
 		PlayerPrefs.SetFloat("Dinero", Dinero);
-		float CargaDinero=PlayerPrefs.GetFloat("Dinero");
 		
 		GanPorSeg=PlayerPrefs.GetInt("GanPorSeg");
 		GanPorSegPartner = PlayerPrefs.GetFloat("GanPorSegPartner");

@@ -82,7 +82,7 @@ public class PartnerController : MonoBehaviour
 		// increment.
 		Subs = (int) PlayerPrefs.GetInt("Subs");
 		Subs++;
-		Dinero = (float) PlayerPrefs.GetFloat("Dinero");
+		Dinero = PlayerPrefs.GetFloat("Dinero");
 		GanPorSeg = (int) PlayerPrefs.GetInt("GanPorSeg");
 		// The first tick comes 1 s after Start, then one every second.
 		InvokeRepeating("SumarSubs", 1f, 1f);
@@ -104,7 +104,7 @@ public class PartnerController : MonoBehaviour
 			PlayerPrefs.SetInt("HasPrt10", 0);
 			Subs = (int) PlayerPrefs.GetInt("Subs");
 			Subs++;
-			Dinero = (float) PlayerPrefs.GetFloat("Dinero");
+			Dinero = PlayerPrefs.GetFloat("Dinero");
 			GanPorSeg = (int) PlayerPrefs.GetInt("GanPorSeg");
 		}
 	}
@@ -122,7 +122,7 @@ public class PartnerController : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("PezGordo", 1);
 		}
-		GanPorSegPartner = (float) PlayerPrefs.GetFloat("GanPorSegPartner");
+		GanPorSegPartner = PlayerPrefs.GetFloat("GanPorSegPartner");
 		if (Input.GetKey(KeyCode.Escape))
 		{
 			loading.SetActive(true);
@@ -871,7 +871,7 @@ public class PartnerController : MonoBehaviour
 	/// </summary>
 	public virtual void SumarDinero()
 	{
-		Dinero += GanPorSegPartner * (float) GanPorSeg;
+		Dinero += GanPorSegPartner * GanPorSeg;
 		PlayerPrefs.SetFloat("Dinero", Dinero);
 	}
 

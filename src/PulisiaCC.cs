@@ -68,12 +68,11 @@ public class PulisiaCC : MonoBehaviour
 
     public void saltarPolicia()
     {
-        bool i = true;
         // Counts each inspection that is shown.
         PlayerPrefs.SetInt("NumInspec", PlayerPrefs.GetInt("NumInspec") + 1);
         PoliciaNormal.SetActive(true);
         // Shows the green or the red panel and hides the other one.
-        if (PoliciaBuena == i)
+        if (PoliciaBuena)
         {
             PoliciaVerde.SetActive(true);
             PoliciaRojo.SetActive(false);

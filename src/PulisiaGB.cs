@@ -107,11 +107,10 @@ public class PulisiaGB : MonoBehaviour
     /// </summary>
     public virtual void saltarPolicia()
     {
-        bool i = true;
         PlayerPrefs.SetInt("NumInspec", PlayerPrefs.GetInt("NumInspec") + 1);
         PoliciaNormal.SetActive(true);
 
-        if (PoliciaBuena == i)
+        if (PoliciaBuena)
         {
             PoliciaVerde.SetActive(true);
             PoliciaRojo.SetActive(false);

@@ -68,11 +68,10 @@ public class PulisiaIC : MonoBehaviour
 
     public virtual void saltarPolicia()
     {
-        bool i = true;
         PlayerPrefs.SetInt("NumInspec", PlayerPrefs.GetInt("NumInspec") + 1);
         PoliciaNormal.SetActive(true);
 
-        if (PoliciaBuena == i)
+        if (PoliciaBuena)
         {
             PoliciaVerde.SetActive(true);
             PoliciaRojo.SetActive(false);

@@ -87,11 +87,10 @@ public class PulisiaLC : MonoBehaviour
     /// </summary>
     public virtual void saltarPolicia()
     {
-        var i = true;
         
         PlayerPrefs.SetInt("NumInspec", PlayerPrefs.GetInt("NumInspec") + 1);
         PoliciaNormal.SetActive(true);
-        if (PoliciaBuena == i)
+        if (PoliciaBuena)
         {
             PoliciaVerde.SetActive(true);
             PoliciaRojo.SetActive(false);

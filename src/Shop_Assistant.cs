@@ -38,7 +38,7 @@ public class Shop_Assistant : MonoBehaviour
 	{
 		// canbuy is recomputed every frame in Update, so only one of x3 or x4 can ever be owned. A
 		// second purchase shows the already-owned panel instead.
-		if ((canbuy ? true : false))
+		if (canbuy)
 		{
 			if (tickets >= 15)
 			{
@@ -62,7 +62,7 @@ public class Shop_Assistant : MonoBehaviour
 
 	public virtual void buyx4()
 	{
-		if ((canbuy ? true : false))
+		if (canbuy)
 		{
 			if (tickets >= 40)
 			{

@@ -104,7 +104,7 @@ public class VideoUploader : MonoBehaviour
 		Lvl = PlayerPrefs.GetInt("Lvl");
 		// Escape is ignored while id is 1, which calculatetime sets during the 10-second upload so
 		// the result flow cannot be skipped.
-		if ((0 == id ? true : false) && Input.GetKey(KeyCode.Escape))
+		if (0 == id && Input.GetKey(KeyCode.Escape))
 		{
 			forcedisableads.to1();
 			ads.SetActive(true);
@@ -119,15 +119,15 @@ public class VideoUploader : MonoBehaviour
 		textCost.text = RuntimeServices.op_Addition(cost.ToString(), " Tickets");
 		// The checks run in order common, normal, epic, so if several tier objects are active the
 		// later one wins.
-		if ((common.active ? true : false))
+		if (common.active)
 		{
 			videoType = 1;
 		}
-		if ((normal.active ? true : false))
+		if (normal.active)
 		{
 			videoType = 2;
 		}
-		if ((epic.active ? true : false))
+		if (epic.active)
 		{
 			videoType = 3;
 		}
@@ -148,14 +148,14 @@ public class VideoUploader : MonoBehaviour
 
 	public virtual void CalculateData()
 	{
-		if ((1 == videoType ? true : false))
+		if (1 == videoType)
 		{
 			if (cost <= PlayerPrefs.GetInt("tickets"))
 			{
 				PlayerPrefs.SetInt("tickets", PlayerPrefs.GetInt("tickets") - cost);
 				// The int overload of Random.Range excludes the max, so common money is 175..349
 				// times Lvl times 1.3, truncated. Tickets and cards are each 1 or 2.
-				dineroASumar = (int)(UnityEngine.Random.Range(175, 350) * (float)Lvl * 1.3f);
+				dineroASumar = (int)(UnityEngine.Random.Range(175, 350) * Lvl * 1.3f);
 				ticketsASumar = UnityEngine.Random.Range(1, 3);
 				numcardsASumar = UnityEngine.Random.Range(1, 3);
 				cuantascards1 = numcardsASumar;
@@ -163,63 +163,63 @@ public class VideoUploader : MonoBehaviour
 				// if overwrites, so the upper band wins. Everything from 89 up gives card 11 or
 				// 12.
 				perc = UnityEngine.Random.Range(1, 101);
-				if ((perc <= 20 ? true : false))
+				if (perc <= 20)
 				{
 					typecard1 = 1;
 				}
-				if ((perc <= 30 & perc >= 20 ? true : false))
+				if (perc <= 30 & perc >= 20)
 				{
 					typecard1 = 2;
 				}
-				if ((perc <= 40 & perc >= 30 ? true : false))
+				if (perc <= 40 & perc >= 30)
 				{
 					typecard1 = 3;
 				}
-				if ((perc <= 50 & perc >= 40 ? true : false))
+				if (perc <= 50 & perc >= 40)
 				{
 					typecard1 = 4;
 				}
-				if ((perc <= 58 & perc >= 50 ? true : false))
+				if (perc <= 58 & perc >= 50)
 				{
 					typecard1 = 5;
 				}
-				if ((perc <= 66 & perc >= 58 ? true : false))
+				if (perc <= 66 & perc >= 58)
 				{
 					typecard1 = 6;
 				}
-				if ((perc <= 73 & perc >= 66 ? true : false))
+				if (perc <= 73 & perc >= 66)
 				{
 					typecard1 = 7;
 				}
-				if ((perc <= 80 & perc >= 73 ? true : false))
+				if (perc <= 80 & perc >= 73)
 				{
 					typecard1 = 8;
 				}
-				if ((perc <= 85 & perc >= 80 ? true : false))
+				if (perc <= 85 & perc >= 80)
 				{
 					typecard1 = 9;
 				}
-				if ((perc <= 89 & perc >= 85 ? true : false))
+				if (perc <= 89 & perc >= 85)
 				{
 					typecard1 = 10;
 				}
-				if ((perc <= 92 & perc >= 89 ? true : false))
+				if (perc <= 92 & perc >= 89)
 				{
 					typecard1 = 11;
 				}
-				if ((perc <= 95 & perc >= 92 ? true : false))
+				if (perc <= 95 & perc >= 92)
 				{
 					typecard1 = 12;
 				}
-				if ((perc <= 97 & perc >= 95 ? true : false))
+				if (perc <= 97 & perc >= 95)
 				{
 					typecard1 = 12;
 				}
-				if ((perc <= 99 & perc >= 97 ? true : false))
+				if (perc <= 99 & perc >= 97)
 				{
 					typecard1 = 12;
 				}
-				if ((perc <= 100 & perc >= 99 ? true : false))
+				if (perc <= 100 & perc >= 99)
 				{
 					typecard1 = 12;
 				}
@@ -230,7 +230,7 @@ public class VideoUploader : MonoBehaviour
 				textResult2.text = ticketsASumar.ToString();
 				// The money reward is only staged in "aSumarVideo". Tickets are credited later in
 				// calculatetime.
-				PlayerPrefs.SetFloat("aSumarVideo", dineroASumar * 1f);
+				PlayerPrefs.SetFloat("aSumarVideo", dineroASumar);
 				gifUpload.SetActive(true);
 				StartCoroutine_Auto(appear());
 				// Toggling off then on restarts comprado's OnEnable logic even if it was already
@@ -245,12 +245,12 @@ public class VideoUploader : MonoBehaviour
 				StartCoroutine_Auto(quitarnotickets());
 			}
 		}
-		if ((2 == videoType ? true : false))
+		if (2 == videoType)
 		{
 			if (cost <= PlayerPrefs.GetInt("tickets"))
 			{
 				PlayerPrefs.SetInt("tickets", PlayerPrefs.GetInt("tickets") - cost);
-				dineroASumar = (int)(UnityEngine.Random.Range(350, 700) * (float)Lvl * 1.6f);
+				dineroASumar = (int)(UnityEngine.Random.Range(350, 700) * Lvl * 1.6f);
 				ticketsASumar = UnityEngine.Random.Range(3, 7);
 				numcardsASumar = UnityEngine.Random.Range(3, 6);
 				cuantascards1 = numcardsASumar;
@@ -262,7 +262,7 @@ public class VideoUploader : MonoBehaviour
 				PlayerPrefs.SetInt(RuntimeServices.op_Addition("Carta", typecard1), PlayerPrefs.GetInt(RuntimeServices.op_Addition("Carta", typecard1)) + numcardsASumar);
 				textResult.text = dineroASumar.ToString();
 				textResult2.text = ticketsASumar.ToString();
-				PlayerPrefs.SetFloat("aSumarVideo", dineroASumar * 1f);
+				PlayerPrefs.SetFloat("aSumarVideo", dineroASumar);
 				gifUpload.SetActive(true);
 				StartCoroutine_Auto(appear());
 				comprado.SetActive(false);
@@ -275,7 +275,7 @@ public class VideoUploader : MonoBehaviour
 				StartCoroutine_Auto(quitarnotickets());
 			}
 		}
-		if ((3 == videoType ? true : false))
+		if (3 == videoType)
 		{
 			if (cost <= PlayerPrefs.GetInt("tickets"))
 			{
@@ -291,7 +291,7 @@ public class VideoUploader : MonoBehaviour
 				PlayerPrefs.SetInt(RuntimeServices.op_Addition("Carta", typecard1), PlayerPrefs.GetInt(RuntimeServices.op_Addition("Carta", typecard1)) + numcardsASumar);
 				textResult.text = dineroASumar.ToString();
 				textResult2.text = ticketsASumar.ToString();
-				PlayerPrefs.SetFloat("aSumarVideo", dineroASumar * 1f);
+				PlayerPrefs.SetFloat("aSumarVideo", dineroASumar);
 				gifUpload.SetActive(true);
 				StartCoroutine_Auto(appear());
 				comprado.SetActive(false);
@@ -305,59 +305,59 @@ public class VideoUploader : MonoBehaviour
 			}
 		}
 		// Runs even when the purchase failed, so the card text then shows the previous roll.
-		if ((1 == typecard1 ? true : false))
+		if (1 == typecard1)
 		{
 			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Rubius");
 		}
-		if ((2 == typecard1 ? true : false))
+		if (2 == typecard1)
 		{
 			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " PewDiePie/s");
 		}
-		if ((3 == typecard1 ? true : false))
+		if (3 == typecard1)
 		{
 			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Auron/s");
 		}
-		if ((4 == typecard1 ? true : false))
+		if (4 == typecard1)
 		{
 			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " ByTarifa/s");
 		}
-		if ((5 == typecard1 ? true : false))
+		if (5 == typecard1)
 		{
 			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Miare/s");
 		}
-		if ((6 == typecard1 ? true : false))
+		if (6 == typecard1)
 		{
 			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Willy/s");
 		}
-		if ((7 == typecard1 ? true : false))
+		if (7 == typecard1)
 		{
 			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Vegetta/s");
 		}
-		if ((8 == typecard1 ? true : false))
+		if (8 == typecard1)
 		{
 			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " bysTaXx/s");
 		}
-		if ((9 == typecard1 ? true : false))
+		if (9 == typecard1)
 		{
 			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Luzu/s");
 		}
-		if ((10 == typecard1 ? true : false))
+		if (10 == typecard1)
 		{
 			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Fernanfloo/s");
 		}
-		if ((11 == typecard1 ? true : false))
+		if (11 == typecard1)
 		{
 			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Mr.Salseo/s");
 		}
-		if ((12 == typecard1 ? true : false))
+		if (12 == typecard1)
 		{
 			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " German/s");
 		}
-		if ((13 == typecard1 ? true : false))
+		if (13 == typecard1)
 		{
 			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " KSI/s");
 		}
-		if ((14 == typecard1 ? true : false))
+		if (14 == typecard1)
 		{
 			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Yuya/s");
 		}

@@ -21,7 +21,7 @@ public class backpress : MonoBehaviour
 	public virtual void Update()
 	{
 		// While id is 1 an upload is in progress, and the shop stays open on Escape.
-		if ((0 == id ? true : false) && Input.GetKey(KeyCode.Escape))
+		if (0 == id && Input.GetKey(KeyCode.Escape))
 		{
 			Shop.SetActive(false);
 		}

@@ -75,30 +75,29 @@ public class checkempty : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update ()
 	{
-		var a = true;
 		print (textoNombre.text.Length);
 		idTuto = 0;
-		if (tog1.isOn == a) {
+		if (tog1.isOn) {
 			idTuto = 1;
 			PlayerPrefs.SetString ("Categoria", "GamePlays");
 		}
-		if (tog2.isOn == a) {
+		if (tog2.isOn) {
 			idTuto = 1;
 			PlayerPrefs.SetString ("Categoria", "Musica");
 		}
-		if (tog3.isOn == a) {
+		if (tog3.isOn) {
 			idTuto = 1;
 			PlayerPrefs.SetString ("Categoria", "Tutoriales");
 		}
-		if (tog4.isOn == a) {
+		if (tog4.isOn) {
 			idTuto = 1;
 			PlayerPrefs.SetString ("Categoria", "Pranks");
 		}
-		if (tog5.isOn == a) {
+		if (tog5.isOn) {
 			idTuto = 1;
 			PlayerPrefs.SetString ("Categoria", "Vlogs");
 		}
-		if (tog6.isOn == a) {
+		if (tog6.isOn) {
 			idTuto = 1;
 			PlayerPrefs.SetString ("Categoria", "Otros");
 		}
