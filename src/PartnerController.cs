@@ -129,10 +129,10 @@ public class PartnerController : MonoBehaviour
 			Application.LoadLevel("Home");
 		}
 		Lvl = (int) PlayerPrefs.GetInt("Lvl");
-		TextSubs.text = RuntimeServices.op_Addition("Subs: ", Subs.ToString());
+		TextSubs.text = "Subs: " + Subs.ToString();
 		// "#0.00" always shows two decimals. For example, 3.5 shows as "Dinero: 3.50 $".
-		TextDinero.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Dinero: ", Dinero.ToString("#0.00")), " $");
-		TextLvl.text = RuntimeServices.op_Addition("Nivel ", Lvl.ToString());
+		TextDinero.text = "Dinero: " + Dinero.ToString("#0.00") + " $";
+		TextLvl.text = "Nivel " + Lvl.ToString();
 		PartnerSelected = (int) PlayerPrefs.GetInt("PartnerSelected");
 		HasPrt1 = (int) PlayerPrefs.GetInt("HasPrt1");
 		HasPrt2 = (int) PlayerPrefs.GetInt("HasPrt2");
@@ -919,7 +919,7 @@ public class PartnerController : MonoBehaviour
 	/// </summary>
 	public static void AddSubs()
 	{
-		print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("desde partner Controller, hay que sumar ", PlayerPrefs.GetInt("SubsACambiar")), " Subs"));
+		print("desde partner Controller, hay que sumar " + PlayerPrefs.GetInt("SubsACambiar") + " Subs");
 		Subs += PlayerPrefs.GetInt("SubsACambiar");
 		PlayerPrefs.SetInt("Subs", Subs);
 	}
@@ -939,7 +939,7 @@ public class PartnerController : MonoBehaviour
 	/// </summary>
 	public static void QuitSubs()
 	{
-		print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("desde partner Controller, hay que restar ", PlayerPrefs.GetInt("SubsACambiar")), " Subs"));
+		print("desde partner Controller, hay que restar " + PlayerPrefs.GetInt("SubsACambiar") + " Subs");
 		Subs -= PlayerPrefs.GetInt("SubsACambiar");
 		PlayerPrefs.SetInt("Subs", Subs);
 	}

@@ -160,61 +160,61 @@ public class PulisiaGB : MonoBehaviour
         if (PoliciaID == 1)
         {
             // "#0" rounds to a whole number for display only. The saved amount keeps its fraction.
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Se han añadido correctamente los ", SubsPolicia.ToString("#0")), " Subs que aún no se habían añadido. Lamentamos las imprecisiones que nuestro contador de suscriptores pueda tener.");
+            PoliciaTxt.text = "Se han añadido correctamente los " + SubsPolicia.ToString("#0") + " Subs que aún no se habían añadido. Lamentamos las imprecisiones que nuestro contador de suscriptores pueda tener.";
             ContadorBug.AddSubs();
         }
 
         if (PoliciaID == 2)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Tenemos buenas noticias para ti y tu canal. En la última inspección de BOTS se te han eliminado ", SubsPolicia.ToString("#0")), " Subs de forma incorrecta. Ya se te han añadido de forma inmediata.");
+            PoliciaTxt.text = "Tenemos buenas noticias para ti y tu canal. En la última inspección de BOTS se te han eliminado " + SubsPolicia.ToString("#0") + " Subs de forma incorrecta. Ya se te han añadido de forma inmediata.";
             ContadorBug.AddSubs();
         }
 
         if (PoliciaID == 3)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Una persona famosa se acaba de suscribir a tu canal y por ello has conseguido ", SubsPolicia.ToString("#0")), " Subs muy rápidamente.");
+            PoliciaTxt.text = "Una persona famosa se acaba de suscribir a tu canal y por ello has conseguido " + SubsPolicia.ToString("#0") + " Subs muy rápidamente.";
             ContadorBug.AddSubs();
         }
 
         if (PoliciaID == 4)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Alguien que se estaba pasando por ti había reunido una cantidad de ", SubsPolicia.ToString("#0")), " Subs que se han añadido a tu cuenta después de eliminar al impostor.");
+            PoliciaTxt.text = "Alguien que se estaba pasando por ti había reunido una cantidad de " + SubsPolicia.ToString("#0") + " Subs que se han añadido a tu cuenta después de eliminar al impostor.";
             ContadorBug.AddSubs();
         }
 
         if (PoliciaID == 5)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Alguien ha subido una review sobre tu canal que le ha encantado al público y ", SubsPolicia.ToString("#0")), " Subs nuevos se han suscrito a tu canal.");
+            PoliciaTxt.text = "Alguien ha subido una review sobre tu canal que le ha encantado al público y " + SubsPolicia.ToString("#0") + " Subs nuevos se han suscrito a tu canal.";
             ContadorBug.AddSubs();
         }
 
         if (PoliciaID == 6)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("¡Felicidades! Debido a tu buen comportamiento han sido añadidos ", DineroPolicia.ToString("#0")), "$ a tu cuenta. Sigue así y llegarás muy lejos.");
+            PoliciaTxt.text = "¡Felicidades! Debido a tu buen comportamiento han sido añadidos " + DineroPolicia.ToString("#0") + "$ a tu cuenta. Sigue así y llegarás muy lejos.";
             ContadorBug.AddDinero();
         }
 
         if (PoliciaID == 7)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Tu empresa de Partner te quiere recompensar con ", DineroPolicia.ToString("#0")), "$ ,  por confiar en ellos durante tanto tiempo: “Gracias por confiar en nosotros, esperamos no defraudarte”.");
+            PoliciaTxt.text = "Tu empresa de Partner te quiere recompensar con " + DineroPolicia.ToString("#0") + "$ ,  por confiar en ellos durante tanto tiempo: “Gracias por confiar en nosotros, esperamos no defraudarte”.";
             ContadorBug.AddDinero();
         }
 
         if (PoliciaID == 8)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("La moneda con la que cobrabas se ha revalorizado positivamente en el mercado así que por ese motivo cobras un extra de ", DineroPolicia.ToString("#0")), "$.");
+            PoliciaTxt.text = "La moneda con la que cobrabas se ha revalorizado positivamente en el mercado así que por ese motivo cobras un extra de " + DineroPolicia.ToString("#0") + "$.";
             ContadorBug.AddDinero();
         }
 
         if (PoliciaID == 9)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Nos hemos enterado de que pronto será tu cuempleaños y por eso hemos añadido ", DineroPolicia.ToString("#0")), "$ a tu cuenta como regalo. ¡Disfrútalos!");
+            PoliciaTxt.text = "Nos hemos enterado de que pronto será tu cuempleaños y por eso hemos añadido " + DineroPolicia.ToString("#0") + "$ a tu cuenta como regalo. ¡Disfrútalos!";
             ContadorBug.AddDinero();
         }
 
         if (PoliciaID == 10)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Un donante anónimo ha decidido apoyar tu contenido con ", DineroPolicia.ToString("#0")), "$. Lo único que tenemos de él es un mensaje que dice lo siguiente: “Sigue así, espero que esto te sirva de algo.”");
+            PoliciaTxt.text = "Un donante anónimo ha decidido apoyar tu contenido con " + DineroPolicia.ToString("#0") + "$. Lo único que tenemos de él es un mensaje que dice lo siguiente: “Sigue así, espero que esto te sirva de algo.”";
             ContadorBug.AddDinero();
         }
     }
@@ -230,61 +230,61 @@ public class PulisiaGB : MonoBehaviour
 
         if (PoliciaID == 1)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Bueno, bueno, bueno parece que hemos detectado actividades sospechosas en tu canal. Hemos bajado a tu cuenta ", SubsPolicia.ToString("#0")), " Subs debido a contenido restringido en tus vídeos.");
+            PoliciaTxt.text = "Bueno, bueno, bueno parece que hemos detectado actividades sospechosas en tu canal. Hemos bajado a tu cuenta " + SubsPolicia.ToString("#0") + " Subs debido a contenido restringido en tus vídeos.";
             ContadorBug.QuitSubs();
         }
 
         if (PoliciaID == 2)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("El equipo de inspección ha visto que subes muy rápido de suscriptores, por lo tanto hemos decidido bajar ", SubsPolicia.ToString("#0")), " Subs a tu cuenta para evitar posibles fraudes relacionados con BOTS.");
+            PoliciaTxt.text = "El equipo de inspección ha visto que subes muy rápido de suscriptores, por lo tanto hemos decidido bajar " + SubsPolicia.ToString("#0") + " Subs a tu cuenta para evitar posibles fraudes relacionados con BOTS.";
             ContadorBug.QuitSubs();
         }
 
         if (PoliciaID == 3)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Debido a una reclamación de Copyright de un usuario anónimo se te ha castigado retirando un total de ", SubsPolicia.ToString("#0")), " Subs a tu cuenta.");
+            PoliciaTxt.text = "Debido a una reclamación de Copyright de un usuario anónimo se te ha castigado retirando un total de " + SubsPolicia.ToString("#0") + " Subs a tu cuenta.";
             ContadorBug.QuitSubs();
         }
 
         if (PoliciaID == 4)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Después de una limpieza de cuentas inactivas hemos encontrado ", SubsPolicia.ToString("#0")), " Subs en tu canal que ya no siguen el contenido que subes a tu canal.");
+            PoliciaTxt.text = "Después de una limpieza de cuentas inactivas hemos encontrado " + SubsPolicia.ToString("#0") + " Subs en tu canal que ya no siguen el contenido que subes a tu canal.";
             ContadorBug.QuitSubs();
         }
 
         if (PoliciaID == 5)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Lamentamos darle la triste noticia de que se le han sumado erróneamente ", SubsPolicia.ToString("#0")), " Subs así que los hemos retirado antes de que sea más tarde. Sentimos nuestro error profundamente.");
+            PoliciaTxt.text = "Lamentamos darle la triste noticia de que se le han sumado erróneamente " + SubsPolicia.ToString("#0") + " Subs así que los hemos retirado antes de que sea más tarde. Sentimos nuestro error profundamente.";
             ContadorBug.QuitSubs();
         }
 
         if (PoliciaID == 6)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Después de un cobro equivocado de ", DineroPolicia.ToString("#0")), "$ ,se ha retirado esa cantidad de tu cuenta. Sentimos mucho el grave error.");
+            PoliciaTxt.text = "Después de un cobro equivocado de " + DineroPolicia.ToString("#0") + "$ ,se ha retirado esa cantidad de tu cuenta. Sentimos mucho el grave error.";
             ContadorBug.QuitDinero();
         }
 
         if (PoliciaID == 7)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("La política de tu empresa Partner ha bajado durante unas horas el sueldo que cobrabas por cada suscriptor así que las pérdidas totales han sido de unos ", DineroPolicia.ToString("#0")), "$.");
+            PoliciaTxt.text = "La política de tu empresa Partner ha bajado durante unas horas el sueldo que cobrabas por cada suscriptor así que las pérdidas totales han sido de unos " + DineroPolicia.ToString("#0") + "$.";
             ContadorBug.QuitDinero();
         }
 
         if (PoliciaID == 8)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("La moneda con la que cobrabas se ha revalorizado negativamente en el mercado así que por ese motivo dejas de cobrar ", DineroPolicia.ToString("#0")), "$.");
+            PoliciaTxt.text = "La moneda con la que cobrabas se ha revalorizado negativamente en el mercado así que por ese motivo dejas de cobrar " + DineroPolicia.ToString("#0") + "$.";
             ContadorBug.QuitDinero();
         }
 
         if (PoliciaID == 9)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Hemos detectado que un hacker ha robado ", DineroPolicia.ToString("#0")), "$ de tu cuenta debido a un fallo en nuestro sistema de seguridad. Pedimos disculpas y esperamos que pronto se solucione.");
+            PoliciaTxt.text = "Hemos detectado que un hacker ha robado " + DineroPolicia.ToString("#0") + "$ de tu cuenta debido a un fallo en nuestro sistema de seguridad. Pedimos disculpas y esperamos que pronto se solucione.";
             ContadorBug.QuitDinero();
         }
 
         if (PoliciaID == 10)
         {
-            PoliciaTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Parece que se ha detectado algún caso de corrupción en tu empresa de Partner. Por lo tanto hemos retirado ", DineroPolicia.ToString("#0")), "$ de tu cuenta para recuperar el dinero perdido.");
+            PoliciaTxt.text = "Parece que se ha detectado algún caso de corrupción en tu empresa de Partner. Por lo tanto hemos retirado " + DineroPolicia.ToString("#0") + "$ de tu cuenta para recuperar el dinero perdido.";
             ContadorBug.QuitDinero();
         }
     }

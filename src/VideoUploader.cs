@@ -95,9 +95,9 @@ public class VideoUploader : MonoBehaviour
 	{
 		// The cost labels use the current-level formula 10, 20 or 50 plus Lvl. At Lvl 3 they read
 		// -13, -23 and -53.
-		costcommon.text = RuntimeServices.op_Addition("-", (10 + 1 * Lvl).ToString());
-		costnormal.text = RuntimeServices.op_Addition("-", (20 + 1 * Lvl).ToString());
-		costepic.text = RuntimeServices.op_Addition("-", (50 + 1 * Lvl).ToString());
+		costcommon.text = "-" + (10 + 1 * Lvl).ToString();
+		costnormal.text = "-" + (20 + 1 * Lvl).ToString();
+		costepic.text = "-" + (50 + 1 * Lvl).ToString();
 		print(cost);
 		// Lvl is read after the labels are built, so the labels use the previous frame's level for
 		// one frame.
@@ -112,11 +112,11 @@ public class VideoUploader : MonoBehaviour
 			ganancias.SetActive(false);
 		}
 		// The range text mirrors the reward formula in CalculateData. At Lvl 2 the common tier
-		// reads (455 - 910).
+		// reads (455 - 910): op_Addition prints a float with at most 7 digits, not 454.99997.
 		commonrange.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("(", 175 * Lvl * 1.3f), " - "), 350 * Lvl * 1.3f), ")\n"), "(1 - 2)");
 		normalrange.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("(", 350 * Lvl * 1.6f), " - "), 700 * Lvl * 1.6f), ")\n"), "(3 - 6)");
-		epicrange.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("(", 875 * Lvl * 2), " - "), 1500 * Lvl * 2), ")\n"), "(7 - 12)");
-		textCost.text = RuntimeServices.op_Addition(cost.ToString(), " Tickets");
+		epicrange.text = "(" + 875 * Lvl * 2 + " - " + 1500 * Lvl * 2 + ")\n" + "(7 - 12)";
+		textCost.text = cost.ToString() + " Tickets";
 		// The checks run in order common, normal, epic, so if several tier objects are active the
 		// later one wins.
 		if (common.active)
@@ -225,7 +225,7 @@ public class VideoUploader : MonoBehaviour
 				}
 				// Card counts are stored per type under "Carta" followed by the number, for
 				// example "Carta5". A missing key reads as 0.
-				PlayerPrefs.SetInt(RuntimeServices.op_Addition("Carta", typecard1), PlayerPrefs.GetInt(RuntimeServices.op_Addition("Carta", typecard1)) + numcardsASumar);
+				PlayerPrefs.SetInt("Carta" + typecard1, PlayerPrefs.GetInt("Carta" + typecard1) + numcardsASumar);
 				textResult.text = dineroASumar.ToString();
 				textResult2.text = ticketsASumar.ToString();
 				// The money reward is only staged in "aSumarVideo". Tickets are credited later in
@@ -259,7 +259,7 @@ public class VideoUploader : MonoBehaviour
 				// not above the min, so Unity returns 4.
 				typecard1 = UnityEngine.Random.Range(1, 16);
 				typecard1 = UnityEngine.Random.Range(4, typecard1);
-				PlayerPrefs.SetInt(RuntimeServices.op_Addition("Carta", typecard1), PlayerPrefs.GetInt(RuntimeServices.op_Addition("Carta", typecard1)) + numcardsASumar);
+				PlayerPrefs.SetInt("Carta" + typecard1, PlayerPrefs.GetInt("Carta" + typecard1) + numcardsASumar);
 				textResult.text = dineroASumar.ToString();
 				textResult2.text = ticketsASumar.ToString();
 				PlayerPrefs.SetFloat("aSumarVideo", dineroASumar);
@@ -288,7 +288,7 @@ public class VideoUploader : MonoBehaviour
 				cuantascards1 = numcardsASumar;
 				// Epic cards are types 8..15.
 				typecard1 = UnityEngine.Random.Range(8, 16);
-				PlayerPrefs.SetInt(RuntimeServices.op_Addition("Carta", typecard1), PlayerPrefs.GetInt(RuntimeServices.op_Addition("Carta", typecard1)) + numcardsASumar);
+				PlayerPrefs.SetInt("Carta" + typecard1, PlayerPrefs.GetInt("Carta" + typecard1) + numcardsASumar);
 				textResult.text = dineroASumar.ToString();
 				textResult2.text = ticketsASumar.ToString();
 				PlayerPrefs.SetFloat("aSumarVideo", dineroASumar);
@@ -307,63 +307,63 @@ public class VideoUploader : MonoBehaviour
 		// Runs even when the purchase failed, so the card text then shows the previous roll.
 		if (1 == typecard1)
 		{
-			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Rubius");
+			textResultCards.text = "X " + numcardsASumar + " Rubius";
 		}
 		if (2 == typecard1)
 		{
-			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " PewDiePie/s");
+			textResultCards.text = "X " + numcardsASumar + " PewDiePie/s";
 		}
 		if (3 == typecard1)
 		{
-			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Auron/s");
+			textResultCards.text = "X " + numcardsASumar + " Auron/s";
 		}
 		if (4 == typecard1)
 		{
-			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " ByTarifa/s");
+			textResultCards.text = "X " + numcardsASumar + " ByTarifa/s";
 		}
 		if (5 == typecard1)
 		{
-			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Miare/s");
+			textResultCards.text = "X " + numcardsASumar + " Miare/s";
 		}
 		if (6 == typecard1)
 		{
-			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Willy/s");
+			textResultCards.text = "X " + numcardsASumar + " Willy/s";
 		}
 		if (7 == typecard1)
 		{
-			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Vegetta/s");
+			textResultCards.text = "X " + numcardsASumar + " Vegetta/s";
 		}
 		if (8 == typecard1)
 		{
-			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " bysTaXx/s");
+			textResultCards.text = "X " + numcardsASumar + " bysTaXx/s";
 		}
 		if (9 == typecard1)
 		{
-			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Luzu/s");
+			textResultCards.text = "X " + numcardsASumar + " Luzu/s";
 		}
 		if (10 == typecard1)
 		{
-			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Fernanfloo/s");
+			textResultCards.text = "X " + numcardsASumar + " Fernanfloo/s";
 		}
 		if (11 == typecard1)
 		{
-			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Mr.Salseo/s");
+			textResultCards.text = "X " + numcardsASumar + " Mr.Salseo/s";
 		}
 		if (12 == typecard1)
 		{
-			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " German/s");
+			textResultCards.text = "X " + numcardsASumar + " German/s";
 		}
 		if (13 == typecard1)
 		{
-			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " KSI/s");
+			textResultCards.text = "X " + numcardsASumar + " KSI/s";
 		}
 		if (14 == typecard1)
 		{
-			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Yuya/s");
+			textResultCards.text = "X " + numcardsASumar + " Yuya/s";
 		}
 		if (15 == typecard1)
 		{
-			textResultCards.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("X ", numcardsASumar), " Marina/s");
+			textResultCards.text = "X " + numcardsASumar + " Marina/s";
 		}
 	}
 
