@@ -50,13 +50,13 @@ public class Shop_Assistant : MonoBehaviour
 			else
 			{
 				noTickets.SetActive(true);
-				StartCoroutine_Auto(quitarnotickets());
+				StartCoroutine(quitarnotickets());
 			}
 		}
 		else if (!canbuy)
 		{
 			tienesx3x4.SetActive(true);
-			StartCoroutine_Auto(quitaryatienes());
+			StartCoroutine(quitaryatienes());
 		}
 	}
 
@@ -72,13 +72,13 @@ public class Shop_Assistant : MonoBehaviour
 			else
 			{
 				noTickets.SetActive(true);
-				StartCoroutine_Auto(quitarnotickets());
+				StartCoroutine(quitarnotickets());
 			}
 		}
 		else if (!canbuy)
 		{
 			tienesx3x4.SetActive(true);
-			StartCoroutine_Auto(quitaryatienes());
+			StartCoroutine(quitaryatienes());
 		}
 	}
 
@@ -129,7 +129,7 @@ public class Shop_Assistant : MonoBehaviour
 		else
 		{
 			noTickets.SetActive(true);
-		    StartCoroutine_Auto(quitarnotickets());
+		    StartCoroutine(quitarnotickets());
 		}
 	}
 
@@ -145,7 +145,7 @@ public class Shop_Assistant : MonoBehaviour
 		else
 		{
 			noTickets.SetActive(true);
-		    StartCoroutine_Auto(quitarnotickets());
+		    StartCoroutine(quitarnotickets());
 		}
 	}
 }

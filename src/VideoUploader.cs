@@ -232,17 +232,17 @@ public class VideoUploader : MonoBehaviour
 				// calculatetime.
 				PlayerPrefs.SetFloat("aSumarVideo", dineroASumar);
 				gifUpload.SetActive(true);
-				StartCoroutine_Auto(appear());
+				StartCoroutine(appear());
 				// Toggling off then on restarts comprado's OnEnable logic even if it was already
 				// active.
 				comprado.SetActive(false);
 				comprado.SetActive(true);
-				StartCoroutine_Auto(calculatetime());
+				StartCoroutine(calculatetime());
 			}
 			else
 			{
 				noTickets.SetActive(true);
-				StartCoroutine_Auto(quitarnotickets());
+				StartCoroutine(quitarnotickets());
 			}
 		}
 		if (2 == videoType)
@@ -264,15 +264,15 @@ public class VideoUploader : MonoBehaviour
 				textResult2.text = ticketsASumar.ToString();
 				PlayerPrefs.SetFloat("aSumarVideo", dineroASumar);
 				gifUpload.SetActive(true);
-				StartCoroutine_Auto(appear());
+				StartCoroutine(appear());
 				comprado.SetActive(false);
 				comprado.SetActive(true);
-				StartCoroutine_Auto(calculatetime());
+				StartCoroutine(calculatetime());
 			}
 			else
 			{
 				noTickets.SetActive(true);
-				StartCoroutine_Auto(quitarnotickets());
+				StartCoroutine(quitarnotickets());
 			}
 		}
 		if (3 == videoType)
@@ -293,15 +293,15 @@ public class VideoUploader : MonoBehaviour
 				textResult2.text = ticketsASumar.ToString();
 				PlayerPrefs.SetFloat("aSumarVideo", dineroASumar);
 				gifUpload.SetActive(true);
-				StartCoroutine_Auto(appear());
+				StartCoroutine(appear());
 				comprado.SetActive(false);
 				comprado.SetActive(true);
-				StartCoroutine_Auto(calculatetime());
+				StartCoroutine(calculatetime());
 			}
 			else
 			{
 				noTickets.SetActive(true);
-				StartCoroutine_Auto(quitarnotickets());
+				StartCoroutine(quitarnotickets());
 			}
 		}
 		// Runs even when the purchase failed, so the card text then shows the previous roll.
@@ -390,7 +390,7 @@ public class VideoUploader : MonoBehaviour
 
 	public virtual void b()
 	{
-		StartCoroutine_Auto(appear());
+		StartCoroutine(appear());
 	}
 
 	public virtual IEnumerator calculatetime()

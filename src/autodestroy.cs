@@ -23,7 +23,7 @@ public class autodestroy : MonoBehaviour
 		}
 		else
 		{
-			StartCoroutine_Auto(HidePanel());
+			StartCoroutine(HidePanel());
 		}
 	}
 

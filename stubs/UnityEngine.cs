@@ -277,11 +277,6 @@ namespace UnityEngine
             return c;
         }
 
-        public Coroutine StartCoroutine_Auto(IEnumerator routine)
-        {
-            return StartCoroutine(routine);
-        }
-
         public void InvokeRepeating(string methodName, float time, float repeatRate)
         {
             repeats.Add(new Repeat { method = methodName, next = Engine.time + time, rate = repeatRate });
