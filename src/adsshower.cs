@@ -14,8 +14,6 @@ public class adsshower : UnityEngine.MonoBehaviour
 {
 	public GameObject interestial;
 
-	public adsshower () {}
-
 	public virtual void OnEnable ()
 	{
 		StartCoroutine (ShowAds ());

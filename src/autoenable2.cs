@@ -10,8 +10,6 @@ using Random = UnityEngine.Random;
 [System.Serializable]
 public class autoenable2 : UnityEngine.MonoBehaviour
 {
-	public autoenable2 () {}
-
 	public virtual void Start ()
 	{
 		gameObject.SetActive (false);

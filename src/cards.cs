@@ -61,8 +61,6 @@ public class cards : UnityEngine.MonoBehaviour
 	public Text c15t;
 	public Text c16t;
 
-	public cards () {}
-
 	/// <summary>
 	/// Seeds all sixteen counts to 0 on the first run, keyed only on "Carta1" being absent. If that
 	/// key exists, the other fifteen are assumed to exist too.

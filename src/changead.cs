@@ -15,8 +15,6 @@ public class changead : UnityEngine.MonoBehaviour
 	public GameObject otherad;
 	public string URL;
 
-	public changead () {}
-
 	/// <summary>
 	/// This runs on every enable, so a chain of these objects referencing each other cycles
 	/// forever.

@@ -17,8 +17,6 @@ public class changename : UnityEngine.MonoBehaviour
 	public GameObject notickets;
 	public GameObject textcorrect;
 
-	public changename () {}
-
 	public virtual IEnumerator NombreIncorrecto ()
 	{
 		nombreincorrecto.SetActive (true);

@@ -25,8 +25,6 @@ public class checkempty : UnityEngine.MonoBehaviour
 	public GameObject SiguienteTuto;
 	public GameObject CurrentTuto;
 
-	public checkempty () {}
-
 	public virtual IEnumerator NombreIncorrecto ()
 	{
 		nombreincorrecto.SetActive (true);

@@ -12,8 +12,6 @@ public class claimer : UnityEngine.MonoBehaviour
 {
 	public int day;
 
-	public claimer () {}
-
 	public virtual void Start ()
 	{
 		if (day == 1) ContadorBug.Dia1 ();

@@ -15,8 +15,6 @@ public class costruleta : UnityEngine.MonoBehaviour
 	public int cost;
 	public int prop;
 
-	public costruleta () {}
-
 	public virtual void Update ()
 	{
 		// Nothing clamps the result, so a high enough level produces a negative price.

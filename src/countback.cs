@@ -14,8 +14,6 @@ public class countback : UnityEngine.MonoBehaviour
 {
 	public Text text1;
 
-	public countback () {}
-
 	/// <summary>
 	/// The countdown restarts on every enable. Disabling the object stops the coroutine, and the
 	/// label keeps its last value.

@@ -15,8 +15,6 @@ public class countback2 : UnityEngine.MonoBehaviour
 {
 	public Text text1;
 
-	public countback2 () {}
-
 	/// <summary>
 	/// The countdown restarts from 20 on every enable.
 	/// </summary>

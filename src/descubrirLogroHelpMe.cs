@@ -15,8 +15,6 @@ public class descubrirLogroHelpMe : UnityEngine.MonoBehaviour
 	public GameObject imgHM;
 	public GameObject Desactivar;
 
-	public descubrirLogroHelpMe () {}
-
 	public virtual void Start ()
 	{
 		if (!PlayerPrefs.HasKey ("HasHM")) {

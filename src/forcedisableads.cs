@@ -16,8 +16,6 @@ public class forcedisableads : UnityEngine.MonoBehaviour
 	[System.NonSerialized]
 	public static int id;
 
-	public forcedisableads () {}
-
 	public virtual void OnEnable ()
 	{
 		id = 0;

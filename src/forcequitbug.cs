@@ -12,8 +12,6 @@ public class forcequitbug : UnityEngine.MonoBehaviour
 {
 	public int id;
 
-	public forcequitbug () {}
-
 	public virtual void  bloqdel ()
 	{
 		id = 1;

@@ -12,8 +12,6 @@ public class logger : UnityEngine.MonoBehaviour
 {
 	public Text GO;
 
-	public logger () {}
-
 	public virtual void Start ()
 	{
 	}

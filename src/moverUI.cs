@@ -13,8 +13,6 @@ public class moverUI : UnityEngine.MonoBehaviour
 {
 	public int id;
 
-	public moverUI () {}
-
 	public virtual void Update ()
 	{
 		if (id == 1)

@@ -10,8 +10,6 @@ using Random = UnityEngine.Random;
 [System.Serializable]
 public class notification : UnityEngine.MonoBehaviour
 {
-	public notification () {}
-
 	public virtual void Start ()
 	{
 		Application.runInBackground = true;

@@ -10,8 +10,6 @@ using Random = UnityEngine.Random;
 [System.Serializable]
 public class openplaystore : UnityEngine.MonoBehaviour
 {
-	public openplaystore () {}
-
 	public virtual void  Open ()
 	{
 		PlayerPrefs.SetInt ("HasPS", 1);

@@ -13,8 +13,6 @@ public class restarter : UnityEngine.MonoBehaviour
 {
 	public GameObject GameObject2;
 
-	public restarter () {}
-
 	public virtual void Start ()
 	{
 		restart ();

@@ -7,8 +7,6 @@ using Random = UnityEngine.Random;
 [System.Serializable]
 public class rotate : UnityEngine.MonoBehaviour
 {
-	public rotate () {}
-
 	/// <summary>
 	/// Turns the object 90 degrees clockwise and adds 0.5 to each scale axis. Start runs once per
 	/// instance, so the scale does not keep growing.

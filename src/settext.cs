@@ -9,8 +9,6 @@ public class settext : UnityEngine.MonoBehaviour
 {
 	public Text text;
 
-	public settext () {}
-
 	public virtual void Start ()
 	{
 	}

@@ -12,8 +12,6 @@ public partial class takeads3 : UnityEngine.MonoBehaviour
 {
 	public GameObject ads;
 
-	public takeads3 () {}
-
 	public virtual void Update ()
 	{
 		ads.SetActive (false);

@@ -7,8 +7,6 @@ using Random = UnityEngine.Random;
 [System.Serializable]
 public class toMainMenu : UnityEngine.MonoBehaviour
 {
-	public toMainMenu () {}
-
 	/// <summary>
 	/// Both targets are loaded by name and must be in the build settings.
 	/// </summary>
